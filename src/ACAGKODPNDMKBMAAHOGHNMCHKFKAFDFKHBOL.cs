@@ -8,6 +8,13 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 {
 	internal partial class ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL
 	{
+		private static byte[] yYwg3wtUN = new byte[0];
+
+		private static SymmetricAlgorithm HBOJAEGEGCBKADDCJKEHBAEKOMPHICMJEPIC()
+		{
+			return Aes.Create();
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string BNFDDIGPFHJGBAEHJKLDKHADHAAIDMJFKKOF(int c)
 		{

@@ -1,0 +1,19 @@
+using System;
+using OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB;
+using Xunit;
+
+namespace Tests
+{
+	public class LookupTests
+	{
+		// The decoded table is cached in a static field, so all lookups share one test.
+		[Fact]
+		public void LooksUpTextByOffsetInTheEmbeddedTable()
+		{
+			Assert.Equal("Hello", ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.BNFDDIGPFHJGBAEHJKLDKHADHAAIDMJFKKOF(0));
+			Assert.Equal("world!", ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.BNFDDIGPFHJGBAEHJKLDKHADHAAIDMJFKKOF(14));
+			Assert.Equal("", ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.BNFDDIGPFHJGBAEHJKLDKHADHAAIDMJFKKOF(2));
+			Assert.ThrowsAny<ArgumentException>(() => ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL.BNFDDIGPFHJGBAEHJKLDKHADHAAIDMJFKKOF(40));
+		}
+	}
+}
