@@ -10,11 +10,6 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 	{
 		private static byte[] yYwg3wtUN = new byte[0];
 
-		private static SymmetricAlgorithm HBOJAEGEGCBKADDCJKEHBAEKOMPHICMJEPIC()
-		{
-			return Aes.Create();
-		}
-
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string BNFDDIGPFHJGBAEHJKLDKHADHAAIDMJFKKOF(int c)
 		{
@@ -64,7 +59,7 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 				// resource bytes go straight into the word transform below.
 				if (c == -1)
 				{
-					SymmetricAlgorithm algorithm = HBOJAEGEGCBKADDCJKEHBAEKOMPHICMJEPIC();
+					SymmetricAlgorithm algorithm = Aes.Create();
 					algorithm.Mode = CipherMode.CBC;
 					ICryptoTransform decryptor = algorithm.CreateDecryptor(key, iv);
 					MemoryStream memory = new MemoryStream();
