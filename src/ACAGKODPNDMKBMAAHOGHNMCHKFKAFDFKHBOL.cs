@@ -8,14 +8,14 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 {
 	internal partial class ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL
 	{
-		private static byte[] yYwg3wtUN = new byte[0];
+		private static byte[] table = new byte[0];
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string BNFDDIGPFHJGBAEHJKLDKHADHAAIDMJFKKOF(int c)
 		{
 			// The decoded table is built only on the first call, while it is still empty; later
 			// calls only read entries from it.
-			if (yYwg3wtUN.Length == 0)
+			if (table.Length == 0)
 			{
 				BinaryReader reader = new BinaryReader(typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly.GetManifestResourceStream("0f3db33c-55c4-42e9-b251-f7496a9d5857"));
 				reader.BaseStream.Position = 0L;
@@ -66,11 +66,11 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 					CryptoStream cryptoStream = new CryptoStream(memory, decryptor, CryptoStreamMode.Write);
 					cryptoStream.Write(input, 0, input.Length);
 					cryptoStream.FlushFinalBlock();
-					yYwg3wtUN = memory.ToArray();
+					table = memory.ToArray();
 					memory.Close();
 					cryptoStream.Close();
 					reader.Close();
-					input = yYwg3wtUN;
+					input = table;
 				}
 
 				// Data is handled as 4-byte little-endian words, with trailing bytes forming a
@@ -178,16 +178,16 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 					}
 				}
 
-				yYwg3wtUN = output;
+				table = output;
 			}
 
 			// c is the offset of a 4-byte length, which is followed by that many bytes of UTF-16
 			// text. A bad c throws here, outside the try block.
-			int length = BitConverter.ToInt32(yYwg3wtUN, c);
+			int length = BitConverter.ToInt32(table, c);
 			try
 			{
 				byte[] text = new byte[length];
-				Array.Copy(yYwg3wtUN, c + 4, text, 0, length);
+				Array.Copy(table, c + 4, text, 0, length);
 				return Encoding.Unicode.GetString(text, 0, text.Length);
 			}
 			catch
