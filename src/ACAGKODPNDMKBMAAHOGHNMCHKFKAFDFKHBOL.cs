@@ -11,7 +11,7 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 		private static byte[] table = new byte[0];
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static string BNFDDIGPFHJGBAEHJKLDKHADHAAIDMJFKKOF(int c)
+		internal static string BNFDDIGPFHJGBAEHJKLDKHADHAAIDMJFKKOF(int entryOffset)
 		{
 			// The decoded table is built only on the first call, while it is still empty; later
 			// calls only read entries from it.
@@ -55,9 +55,9 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 					key[y] = (byte)(key[y] ^ iv[y]);
 				}
 
-				// The CBC decryption runs only when c is -1. For any other first call, the raw
-				// resource bytes go straight into the word transform below.
-				if (c == -1)
+				// The CBC decryption runs only when entryOffset is -1. For any other first call, the
+				// raw resource bytes go straight into the word transform below.
+				if (entryOffset == -1)
 				{
 					SymmetricAlgorithm algorithm = Aes.Create();
 					algorithm.Mode = CipherMode.CBC;
@@ -181,13 +181,13 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 				table = output;
 			}
 
-			// c is the offset of a 4-byte length, which is followed by that many bytes of UTF-16
-			// text. A bad c throws here, outside the try block.
-			int length = BitConverter.ToInt32(table, c);
+			// entryOffset is the offset of a 4-byte length, which is followed by that many bytes of
+			// UTF-16 text. A bad entryOffset throws here, outside the try block.
+			int length = BitConverter.ToInt32(table, entryOffset);
 			try
 			{
 				byte[] text = new byte[length];
-				Array.Copy(table, c + 4, text, 0, length);
+				Array.Copy(table, entryOffset + 4, text, 0, length);
 				return Encoding.Unicode.GetString(text, 0, text.Length);
 			}
 			catch
