@@ -50,9 +50,9 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB
 				}
 				// The loop stops at the IV length of 16, so only the first 16 of the 32 key bytes
 				// are combined with the IV.
-				for (int y = 0; y < iv.Length; y++)
+				for (int i = 0; i < iv.Length; i++)
 				{
-					key[y] = (byte)(key[y] ^ iv[y]);
+					key[i] ^= iv[i];
 				}
 
 				// The CBC decryption runs only when entryOffset is -1. For any other first call, the
